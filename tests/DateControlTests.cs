@@ -83,6 +83,11 @@ namespace Tests
                 Assert.Equal(new DateTime(2024, 3, 5), date.ReturnDateValue());
                 Assert.Equal(new DateTime(2024, 3, 5), date.ReturnNullableDateValue());
                 Assert.True(date.ValidateDateControl());
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                date.DisplayDate(new DateTime(2024, 3, 4));
+                Assert.Equal(new DateTime(2024, 3, 4), date.ReturnDateValue());
+                Assert.Equal(new DateTime(2024, 3, 4), date.ReturnNullableDateValue());
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 date.BlankDate();
                 Assert.Null(date.ReturnNullableDateValue());
                 date.DisplayDate(new DateTime(2023, 4, 30));

@@ -33,7 +33,7 @@ namespace Tests
         [Fact]
         public void FieldChecksPassOrShowMessageAndRefocus()
         {
-            Check(new TextBox(), objValidation.EmailValidation, "john@example.com", "a@b", "Please Enter a valid Email-Address ");
+            Check(new TextBox(), objValidation.EmailValidation, "john@example.info", "a@b", "Please Enter a valid Email-Address ");
             Assert.True(objValidation.EmailValidation(new TextBox { Text = " " }));
             Check(new TextBox(), objValidation.CreditcardValidation, "12345678901234", "1234567890123", "Creditcard No. Digits Should be equal to 14 ");
             Check(new TextBox(), objValidation.CardValidation, "12345678901234", "123456789012345", "CardID Length Should be equal to 14 ");
@@ -67,7 +67,8 @@ namespace Tests
                 Assert.False(Date("2", "29", "2023"));
                 Assert.False(Date("13", "1", "2023"));
                 Assert.False(Date("1", "001", "2023"));
-                Assert.Equal(6, boxes.Texts.FindAll(text => text == "Enter the Valid Date").Count);
+                Assert.False(Date("", "1", "2023"));
+                Assert.Equal(7, boxes.Texts.FindAll(text => text == "Enter the Valid Date").Count);
             }
         }
 

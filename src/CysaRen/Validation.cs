@@ -44,9 +44,9 @@ namespace CysaRen
                 return DialogResult.No;
             }
         }
-        public void MsgBoxWarningYesNoCancel(string msg)
+        public DialogResult MsgBoxWarningYesNoCancel(string msg)
         {
-            MessageBox.Show(msg, "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+            return MessageBox.Show(msg, "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
         }
         /// <summary>
         /// Returns the raw button, so Cancel stays distinct from No here.
@@ -65,7 +65,7 @@ namespace CysaRen
             // reject empty text.
             if (ctxt.Text.Trim() != "")
             {
-                Regex Regx = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,3})$", RegexOptions.IgnoreCase);
+                Regex Regx = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,})$", RegexOptions.IgnoreCase);
                 if (!Regx.Match(ctxt.Text.Trim(' ')).Success)
                 {
                     MessageBox.Show("Please Enter a valid Email-Address ", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -139,11 +139,9 @@ namespace CysaRen
         public bool DateValidation(TextBox ctxtDate, TextBox ctxtMonth, TextBox ctxtYear)
         {
 
-            if (ctxtDate.Text.Trim().Length <= 2 && ctxtMonth.Text.Trim().Length <= 2 && ctxtYear.Text.Trim().Length == 4)
+            // A part that is empty or not a whole number fails like any other invalid date.
+            if (ctxtDate.Text.Trim().Length <= 2 && ctxtMonth.Text.Trim().Length <= 2 && ctxtYear.Text.Trim().Length == 4 && int.TryParse(ctxtDate.Text, out int date1) && int.TryParse(ctxtMonth.Text, out int month1) && int.TryParse(ctxtYear.Text, out int year1))
             {
-                int date1 = System.Convert.ToInt32(ctxtDate.Text);
-                int month1 = System.Convert.ToInt32(ctxtMonth.Text);
-                int year1 = System.Convert.ToInt32(ctxtYear.Text);
                 switch (month1)
                 {
                     case 1:

@@ -63,9 +63,9 @@ namespace GARLADOR
                 String Date = txtDate.Text.ToString();
                 String Year = txtYear.Text.ToString();
                 String strDate = Month + "-" + Date + "-" + Year;
-                // Convert.ToDateTime parses with the current culture and throws on an impossible
-                // date. How "3-4-2024" is read follows that culture's date order.
-                NullDateValue = Convert.ToDateTime(strDate);
+                // Parsed month first with the invariant culture, whatever the current culture's
+                // date order. It throws on an impossible date.
+                NullDateValue = Convert.ToDateTime(strDate, System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
@@ -85,7 +85,7 @@ namespace GARLADOR
                 String Date = txtDate.Text.ToString();
                 String Year = txtYear.Text.ToString();
                 String strDate = Month + "-" + Date + "-" + Year;
-                DateValue = Convert.ToDateTime(strDate);
+                DateValue = Convert.ToDateTime(strDate, System.Globalization.CultureInfo.InvariantCulture);
             }
             return DateValue;
         }
