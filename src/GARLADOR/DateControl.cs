@@ -60,8 +60,8 @@ namespace GARLADOR
             if (!string.IsNullOrEmpty(txtMonth.Text.Trim()) & !string.IsNullOrEmpty(txtDate.Text.Trim()) & !string.IsNullOrEmpty(txtYear.Text.Trim()))
             {
                 String Month = txtMonth.Text.Trim();
-                String Date = txtDate.Text.ToString();
-                String Year = txtYear.Text.ToString();
+                String Date = txtDate.Text;
+                String Year = txtYear.Text;
                 String strDate = Month + "-" + Date + "-" + Year;
                 // Parsed month first with the invariant culture, whatever the current culture's
                 // date order. It throws on an impossible date.
@@ -82,8 +82,8 @@ namespace GARLADOR
             if (!string.IsNullOrEmpty(txtMonth.Text.Trim()) & !string.IsNullOrEmpty(txtDate.Text.Trim()) & !string.IsNullOrEmpty(txtYear.Text.Trim()))
             {
                 String Month = txtMonth.Text.Trim();
-                String Date = txtDate.Text.ToString();
-                String Year = txtYear.Text.ToString();
+                String Date = txtDate.Text;
+                String Year = txtYear.Text;
                 String strDate = Month + "-" + Date + "-" + Year;
                 DateValue = Convert.ToDateTime(strDate, System.Globalization.CultureInfo.InvariantCulture);
             }
