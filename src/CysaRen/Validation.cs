@@ -140,9 +140,9 @@ namespace CysaRen
         {
 
             // A part that is empty or not a whole number fails like any other invalid date.
-            if (ctxtDate.Text.Trim().Length <= 2 && ctxtMonth.Text.Trim().Length <= 2 && ctxtYear.Text.Trim().Length == 4 && int.TryParse(ctxtDate.Text, out int date1) && int.TryParse(ctxtMonth.Text, out int month1) && int.TryParse(ctxtYear.Text, out int year1))
+            if (ctxtDate.Text.Trim().Length <= 2 && ctxtMonth.Text.Trim().Length <= 2 && ctxtYear.Text.Trim().Length == 4 && int.TryParse(ctxtDate.Text, out int day) && int.TryParse(ctxtMonth.Text, out int month) && int.TryParse(ctxtYear.Text, out _))
             {
-                switch (month1)
+                switch (month)
                 {
                     case 1:
                     case 3:
@@ -151,7 +151,7 @@ namespace CysaRen
                     case 8:
                     case 10:
                     case 12:
-                        if (date1 <= 31 & date1 > 0)
+                        if (day <= 31 & day > 0)
                         {
                             return true;
                         }
@@ -165,7 +165,7 @@ namespace CysaRen
                     case 6:
                     case 9:
                     case 11:
-                        if (date1 <= 30 & date1 > 0)
+                        if (day <= 30 & day > 0)
                         {
                             return true;
                         }
@@ -180,7 +180,7 @@ namespace CysaRen
                         if (isLeapYear(ctxtYear))
                         {
 
-                            if (date1 <= 29 & date1 > 0)
+                            if (day <= 29 & day > 0)
                             {
                                 return true;
                             }
@@ -193,7 +193,7 @@ namespace CysaRen
                         }
                         else
                         {
-                            if (date1 <= 28 & date1 > 0)
+                            if (day <= 28 & day > 0)
                             {
                                 return true;
                             }
